@@ -1,0 +1,9 @@
+namespace ClockSource
+{
+    public enum SerialNumberVersion
+    {
+        old,
+        Legacy,
+        Version1
+    }
+}

@@ -1,0 +1,7 @@
+namespace ClockSource
+{
+    public enum ThemeEnumration
+    {
+        Fenlato
+    }
+}
