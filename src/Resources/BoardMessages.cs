@@ -5,6 +5,11 @@ namespace ClockSource
     /// </summary>
     public enum BoardMessages
     {
-        ErrorConnection = 5
+        Connected = 0,
+        Connecting = 1,
+        Disconnected = 3,
+        ErrorConnection = 5,
+        UnexpectedError = 6,
+        ClockApplied = 64
     }
 }
