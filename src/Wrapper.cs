@@ -210,8 +210,9 @@ namespace ClockSource
             int retValue = apiReadSerialNumber(classInstance, ref SN, ref SNVersion);
             // Only a reported version of 0 maps to Legacy; any other value, including unknown
             // future ones, maps to Version1. If the library leaves SNVersion untouched, it stays 0
-            // and reads as Legacy.
-            Serial_NumberVersion = SNVersion == 0 ? SerialNumberVersion.Legacy : SerialNumberVersion.Version1;
+            // and reads as Legacy. A failed read leaves the caller's version as it was.
+            if (retValue == 1)
+                Serial_NumberVersion = SNVersion == 0 ? SerialNumberVersion.Legacy : SerialNumberVersion.Version1;
             return SN;
         }
 

@@ -52,7 +52,7 @@ namespace ClockSource.Tests
         {
             var version = SerialNumberVersion.old;
             Assert.Equal(0UL, wrapper.ReadSerialNumber(ref version));
-            Assert.Equal(SerialNumberVersion.Legacy, version);
+            Assert.Equal(SerialNumberVersion.old, version);
 
             wrapper.Connect(sharedVariables.IP);
             Assert.Equal(20190001UL, wrapper.ReadSerialNumber(ref version));
